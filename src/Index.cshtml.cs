@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using System.Net.Http;
 using SyncfusionBlazor.Client.Pages;
@@ -11,11 +10,10 @@ using SyncfusionBlazor.Client.Shared;
 using Syncfusion.EJ2.Blazor.Buttons;
 using Syncfusion.EJ2.Blazor.Schedule;
 using Microsoft.AspNetCore.Components.RenderTree;
-using Microsoft.AspNetCore.Components.Layouts;
 
 namespace SyncfusionBlazor.Client.Pages
 {
-    [Microsoft.AspNetCore.Components.Layouts.LayoutAttribute(typeof(SyncfusionBlazor.Client.Shared.MainLayout))]
+    [Microsoft.AspNetCore.Components.LayoutAttribute(typeof(SyncfusionBlazor.Client.Shared.MainLayout))]
     [Microsoft.AspNetCore.Components.RouteAttribute("/")]
     public class Index: Microsoft.AspNetCore.Components.ComponentBase
     {
@@ -48,12 +46,12 @@ namespace SyncfusionBlazor.Client.Pages
             public int Capacity { get; set; }
         }
 
-        protected override void BuildRenderTree(Microsoft.AspNetCore.Components.RenderTree.RenderTreeBuilder builder)
+        protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder)
         {
             // The sequence numbers passed to the builder must stay constant for each call site,
             // because render diffing matches frames by them.
             builder.OpenComponent<EjsButton>(0);
-            builder.AddAttribute(1, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.UIMouseEventArgs>(this, ((System.Action)(() => AddResources()))
+            builder.AddAttribute(1, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, ((System.Action)(() => AddResources()))
             ));
             builder.AddAttribute(2, "Content", "Add Resource");
             builder.CloseComponent();
@@ -233,5 +231,31 @@ namespace SyncfusionBlazor.Client.Pages
       new {text = "Photogenic", id= 8, color= "#710193", capacity = 9, type= "Conference"},
 };
         public TemplateArgs Model = new TemplateArgs();
+    }
+}
+
+namespace __Blazor.SyncfusionBlazor.Client.Pages.Index
+{
+    internal static class TypeInference
+    {
+        public static void CreateScheduleResource_0<TItem>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Collections.Generic.IEnumerable<TItem> __arg0, int __seq1, string __arg1, int __seq2, string __arg2, int __seq3, string __arg3, int __seq4, string __arg4, int __seq5, string __arg5, int __seq6, string __arg6)
+        {
+            __builder.OpenComponent<global::Syncfusion.EJ2.Blazor.Schedule.ScheduleResource<TItem>>(seq);
+            __builder.AddAttribute(__seq0, "DataSource", __arg0);
+            __builder.AddAttribute(__seq1, "Field", __arg1);
+            __builder.AddAttribute(__seq2, "Title", __arg2);
+            __builder.AddAttribute(__seq3, "Name", __arg3);
+            __builder.AddAttribute(__seq4, "TextField", __arg4);
+            __builder.AddAttribute(__seq5, "IdField", __arg5);
+            __builder.AddAttribute(__seq6, "ColorField", __arg6);
+            __builder.CloseComponent();
+        }
+
+        public static void CreateScheduleEventSettings_1<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Collections.Generic.IEnumerable<TValue> __arg0)
+        {
+            __builder.OpenComponent<global::Syncfusion.EJ2.Blazor.Schedule.ScheduleEventSettings<TValue>>(seq);
+            __builder.AddAttribute(__seq0, "DataSource", __arg0);
+            __builder.CloseComponent();
+        }
     }
 }

@@ -1,18 +1,16 @@
 using System.Runtime.CompilerServices;
 using Microsoft.AspNetCore.Components;
-using Microsoft.AspNetCore.Components.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using System.Net.Http;
 using SyncfusionBlazor.Client.Shared;
 using Microsoft.AspNetCore.Components.RenderTree;
-using Microsoft.AspNetCore.Components.Layouts;
 
 namespace SyncfusionBlazor.Client.Pages
 {
     /// <summary>
     /// Marks the layout that pages in this namespace share.
     /// </summary>
-    [Microsoft.AspNetCore.Components.Layouts.LayoutAttribute(typeof(SyncfusionBlazor.Client.Shared.MainLayout))]
+    [Microsoft.AspNetCore.Components.LayoutAttribute(typeof(SyncfusionBlazor.Client.Shared.MainLayout))]
     public class _Imports
     {
         /// <summary>
