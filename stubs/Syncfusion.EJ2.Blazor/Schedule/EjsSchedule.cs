@@ -122,23 +122,20 @@ namespace Syncfusion.EJ2.Blazor.Schedule
                         builder.CloseElement();
                     }
                     builder.CloseElement();
-                    var events = settings.Events.Cast<object>().Where(e => Equals(Read(e, level.Field), Read(item, level.IdField))).ToList();
+                    var color = $"background-color: {Read(item, level.ColorField)}";
+                    var events = settings.Events.Cast<object>().Where(e => Equals(Read(e, level.Field), Read(item, level.IdField)))
+                        .Select(e => (Subject: Read(e, "Subject"), Start: (DateTime)Read(e, "StartTime"), End: (DateTime)Read(e, "EndTime"))).ToList();
                     foreach (var slot in slots)
                     {
                         builder.OpenElement(24, "td");
                         builder.AddAttribute(25, "class", "e-resource-cells");
-                        foreach (var e in events)
+                        foreach (var e in events.Where(e => e.Start < slot + step && e.End > slot))
                         {
-                            var start = (DateTime)Read(e, "StartTime");
-                            var end = (DateTime)Read(e, "EndTime");
-                            if (start < slot + step && end > slot)
-                            {
-                                builder.OpenElement(26, "div");
-                                builder.AddAttribute(27, "class", "e-appointment");
-                                builder.AddAttribute(28, "style", $"background-color: {Read(item, level.ColorField)}");
-                                builder.AddContent(29, $"{Read(e, "Subject")} {start:HH:mm} - {end:HH:mm}");
-                                builder.CloseElement();
-                            }
+                            builder.OpenElement(26, "div");
+                            builder.AddAttribute(27, "class", "e-appointment");
+                            builder.AddAttribute(28, "style", color);
+                            builder.AddContent(29, $"{e.Subject} {e.Start:HH:mm} - {e.End:HH:mm}");
+                            builder.CloseElement();
                         }
                         builder.CloseElement();
                     }
