@@ -18,6 +18,7 @@ namespace SyncfusionBlazor.Client.Pages
     public class Index: Microsoft.AspNetCore.Components.ComponentBase
     {
         EjsSchedule<AppointmentData> ScheduleObj;
+        bool ResourceDataAdded;
 
         public class AppointmentData
         {
@@ -183,10 +184,15 @@ namespace SyncfusionBlazor.Client.Pages
         public void AddResources()
         {
             // ScheduleObj is only set once the schedule has rendered and its reference was
-            // captured. A click before that would throw NullReferenceException. The same
-            // ResourceData list is passed on every click and inserted at index 0 of the "Rooms"
-            // level.
+            // captured. A click before that would throw NullReferenceException. ResourceData is
+            // inserted at index 0 of the "Rooms" level on the first click only, as its ids must
+            // stay unique.
+            if (ResourceDataAdded)
+            {
+                return;
+            }
             ScheduleObj.AddResource(ResourceData, "Rooms", 0);
+            ResourceDataAdded = true;
         }
 
         /// <summary>

@@ -75,6 +75,11 @@ namespace SyncfusionBlazor.Client.Tests
             Assert.Equal(new[] { "Jack 31 Conference" }.Concat(Rooms), RoomRows(app));
             Assert.Empty(Bookings(app, "Jack"));
             Assert.Equal(new[] { "09:00 Meeting 09:30 - 11:00", "10:00 Meeting 09:30 - 11:00" }, Bookings(app, "Jammy"));
+
+            // A second click must not add room 9 again under the same id.
+            Click(app, "Add Resource");
+
+            Assert.Equal(new[] { "Jack 31 Conference" }.Concat(Rooms), RoomRows(app));
         }
     }
 }
