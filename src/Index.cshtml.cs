@@ -52,7 +52,7 @@ namespace SyncfusionBlazor.Client.Pages
             // The sequence numbers passed to the builder must stay constant for each call site,
             // because render diffing matches frames by them.
             builder.OpenComponent<EjsButton>(0);
-            builder.AddAttribute(1, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, ((System.Action)(() => AddResources()))
+            builder.AddAttribute(1, "OnClick", Microsoft.AspNetCore.Components.EventCallback.Factory.Create<Microsoft.AspNetCore.Components.Web.MouseEventArgs>(this, () => AddResources()
             ));
             builder.AddAttribute(2, "Content", "Add Resource");
             builder.CloseComponent();
@@ -62,12 +62,12 @@ namespace SyncfusionBlazor.Client.Pages
             builder.OpenComponent<EjsSchedule<AppointmentData>>(4);
             // Supplies the TemplateArgs type that the schedule uses as the model for template
             // arguments.
-            builder.AddAttribute(5, "ModelType", (object)Model);
+            builder.AddAttribute(5, "ModelType", Model);
             builder.AddAttribute(6, "Width", "100%");
             builder.AddAttribute(7, "Height", "550px");
             // This is the same day as both preloaded bookings, so they are visible when the page
             // opens.
-            builder.AddAttribute(8, "SelectedDate", (System.DateTime)(new DateTime(2019, 01, 31)));
+            builder.AddAttribute(8, "SelectedDate", new DateTime(2019, 01, 31));
             builder.AddAttribute(9, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((builder1) =>
             {
                 builder1.AddMarkupContent(10, "\r\n    ");
@@ -120,13 +120,13 @@ namespace SyncfusionBlazor.Client.Pages
                     builder2.OpenComponent<ScheduleView>(34);
                     // Only the views listed here can be chosen. Both are timeline views, which is
                     // what the e-timeline-view style rules target.
-                    builder2.AddAttribute(35, "Option", (object)Syncfusion.EJ2.Blazor.Schedule.View.TimelineDay);
+                    builder2.AddAttribute(35, "Option", Syncfusion.EJ2.Blazor.Schedule.View.TimelineDay);
                     builder2.CloseComponent();
 
                     builder2.AddMarkupContent(36, "\r\n        ");
 
                     builder2.OpenComponent<ScheduleView>(37);
-                    builder2.AddAttribute(38, "Option", (object)Syncfusion.EJ2.Blazor.Schedule.View.TimelineWeek);
+                    builder2.AddAttribute(38, "Option", Syncfusion.EJ2.Blazor.Schedule.View.TimelineWeek);
                     builder2.CloseComponent();
 
                     builder2.AddMarkupContent(39, "\r\n    ");
@@ -138,7 +138,7 @@ namespace SyncfusionBlazor.Client.Pages
                 builder1.AddMarkupContent(40, "\r\n    ");
 
                 builder1.OpenComponent<ScheduleGroup>(41);
-                builder1.AddAttribute(42, "Resources", (string[])Resources);
+                builder1.AddAttribute(42, "Resources", Resources);
                 builder1.CloseComponent();
 
                 builder1.AddMarkupContent(43, "\r\n    ");
