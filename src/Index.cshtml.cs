@@ -91,14 +91,14 @@ namespace SyncfusionBlazor.Client.Pages
                     builder4.AddMarkupContent(20, "\r\n                ");
 
                     builder4.OpenElement(21, "div");
-                    builder4.AddAttribute(22, "class", "room-type");
+                    builder4.AddAttribute(22, "class", "room-capacity");
                     // Also a runtime binding; Capacity is an int and is rendered as text.
                     builder4.AddContent(23, ((dynamic)resourceData).ResourceData.Capacity);
                     builder4.CloseElement();
                     builder4.AddMarkupContent(24, "\r\n                ");
 
                     builder4.OpenElement(25, "div");
-                    builder4.AddAttribute(26, "class", "room-capacity");
+                    builder4.AddAttribute(26, "class", "room-type");
                     builder4.AddContent(27, ((dynamic)resourceData).ResourceData.Type);
                     builder4.CloseElement();
                     builder4.AddMarkupContent(28, "\r\n            ");
