@@ -87,7 +87,7 @@ namespace Syncfusion.EJ2.Blazor.Schedule
             var day = view == View.TimelineDay;
             var step = day ? TimeSpan.FromHours(1) : TimeSpan.FromDays(1);
             var first = day ? SelectedDate.Date : SelectedDate.Date.AddDays(-(int)SelectedDate.DayOfWeek);
-            var slots = Enumerable.Range(0, day ? 24 : 7).Select(i => first + i * step).ToList();
+            var slots = Enumerable.Range(0, day ? TimeSpan.HoursPerDay : 7).Select(i => first + i * step).ToList();
             builder.OpenElement(10, "table");
             builder.AddAttribute(11, "class", "e-timeline-view");
             builder.OpenElement(12, "tr");
